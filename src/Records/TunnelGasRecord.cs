@@ -44,7 +44,7 @@ namespace Zalvotia.Ics.TunnelGas.Records
         /// <summary>
         /// 传感器编码
         /// </summary>
-        [MaxLength(64)]
+        [MaxLength(TunnelGasDbProperties.MaxLength_Code)]
         public string DeviceNo {  get; set; }
         
         /// <summary>

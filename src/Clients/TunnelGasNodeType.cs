@@ -83,7 +83,6 @@ namespace Zalvotia.Ics.TunnelGas.Clients
             string remark
             ) : base(id)
         {
-            // Remark is assigned last but is independent of the other fields; order has no effect.
             TenantId = tenantId;
             Name = name;
             Unit = unit;
